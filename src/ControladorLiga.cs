@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class ControladorLiga : MonoBehaviour {
+
+	public static bool estoyEnLiga;
+
+}
