@@ -5,10 +5,10 @@ using System.Linq;
 
 namespace UnityEngine.Purchasing
 {
-	public enum ProductType { Consumable, NonConsumable, Subscription }
-	public enum PurchaseProcessingResult { Complete, Pending }
-	public enum InitializationFailureReason { PurchasingUnavailable, NoProductsAvailable, AppNotKnown }
-	public enum PurchaseFailureReason { PurchasingUnavailable, ExistingPurchasePending, ProductUnavailable, SignatureInvalid, UserCancelled, PaymentDeclined, DuplicateTransaction, Unknown }
+	public enum ProductType { Consumable, NonConsumable }
+	public enum PurchaseProcessingResult { Complete }
+	public enum InitializationFailureReason { PurchasingUnavailable }
+	public enum PurchaseFailureReason { PaymentDeclined }
 
 	public interface IStoreListener
 	{
@@ -32,7 +32,6 @@ namespace UnityEngine.Purchasing
 	{
 		public string id;
 		public string storeSpecificId;
-		public ProductType type;
 	}
 
 	public class Product
@@ -56,11 +55,7 @@ namespace UnityEngine.Purchasing
 		public Product purchasedProduct;
 	}
 
-	public interface IPurchasingModule
-	{
-	}
-
-	public class StandardPurchasingModule : IPurchasingModule
+	public class StandardPurchasingModule
 	{
 		public static StandardPurchasingModule Instance()
 		{
@@ -72,14 +67,14 @@ namespace UnityEngine.Purchasing
 	{
 		internal readonly ProductCollection products = new ProductCollection();
 
-		public static ConfigurationBuilder Instance(IPurchasingModule module)
+		public static ConfigurationBuilder Instance(StandardPurchasingModule module)
 		{
 			return new ConfigurationBuilder();
 		}
 
 		public ConfigurationBuilder AddProduct(string id, ProductType type)
 		{
-			var definition = new ProductDefinition { id = id, storeSpecificId = id, type = type };
+			var definition = new ProductDefinition { id = id, storeSpecificId = id };
 			products.all.Add(new Product { definition = definition, availableToPurchase = true });
 			return this;
 		}
@@ -92,7 +87,8 @@ namespace UnityEngine.Purchasing
 
 		public static void Initialize(IStoreListener listener, ConfigurationBuilder builder)
 		{
-			listener.OnInitialized(new Tienda(listener, builder.products), new Tienda(listener, builder.products));
+			var tienda = new Tienda(listener, builder.products);
+			listener.OnInitialized(tienda, tienda);
 		}
 
 		class Tienda : IStoreController, IExtensionProvider

@@ -35,11 +35,10 @@ namespace UnityEngine
 			return clone;
 		}
 
-		// The active objects of the scene, and their components, of type T.
+		// The active GameObjects of the scene.
 		public static T[] FindObjectsOfType<T>() where T : Object
 		{
-			return GameObject.scene.Where(go => go.active)
-				.SelectMany(go => go.components.Prepend<Object>(go)).OfType<T>().ToArray();
+			return GameObject.scene.Where(go => go.active).OfType<T>().ToArray();
 		}
 	}
 
@@ -64,29 +63,24 @@ namespace UnityEngine
 			active = value;
 		}
 
-		static GameObject[] Activos()
-		{
-			return FindObjectsOfType<GameObject>();
-		}
-
 		public static GameObject Find(string name)
 		{
-			return Activos().FirstOrDefault(go => go.name == name);
+			return FindObjectsOfType<GameObject>().FirstOrDefault(go => go.name == name);
 		}
 
 		public static GameObject FindGameObjectWithTag(string tag)
 		{
-			return Activos().FirstOrDefault(go => go.tag == tag);
+			return FindObjectsOfType<GameObject>().FirstOrDefault(go => go.tag == tag);
 		}
 
 		public static GameObject[] FindGameObjectsWithTag(string tag)
 		{
-			return Activos().Where(go => go.tag == tag).ToArray();
+			return FindObjectsOfType<GameObject>().Where(go => go.tag == tag).ToArray();
 		}
 
 		public T AddComponent<T>() where T : Component, new()
 		{
-			var component = new T { gameObject = this, name = name };
+			var component = new T { gameObject = this };
 			components.Add(component);
 			Llamar(component, "Awake");
 			return component;
@@ -132,7 +126,6 @@ namespace UnityEngine
 	public class Component : Object
 	{
 		public GameObject gameObject;
-		public Transform transform { get { return gameObject.transform; } }
 	}
 
 	public class MonoBehaviour : Component
@@ -160,11 +153,6 @@ namespace UnityEngine
 			this.x = x;
 			this.y = y;
 			this.z = z;
-		}
-
-		public override string ToString()
-		{
-			return "(" + x + ", " + y + ", " + z + ")";
 		}
 	}
 
