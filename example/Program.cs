@@ -78,15 +78,16 @@ class Program
 		while ((linea = Console.ReadLine()) != null)
 		{
 			var partes = linea.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+			var objeto = partes.Length == 2 ? GameObject.Find(partes[0]) : null;
 			Console.WriteLine("> " + linea);
 			if (partes.Length == 1 && partes[0] == "frame")
 			{
 				Enviar("FixedUpdate");
 				Enviar("Update");
 			}
-			else if (partes.Length == 2 && GameObject.Find(partes[0]) != null)
+			else if (objeto != null)
 			{
-				GameObject.Find(partes[0]).SendMessage(partes[1]);
+				objeto.SendMessage(partes[1]);
 			}
 			else
 			{
