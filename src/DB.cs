@@ -14,8 +14,7 @@ public class DB : MonoBehaviour {
 		//SI Tiene comprado NOADS elimina el objeto con el script de publicidad
 		if(noAdsComprado())
 		{
-			var EasyGoogleMobileAds= GameObject.Find("EasyGoogleMobileAds");
-			Destroy(EasyGoogleMobileAds);
+			Destroy(GameObject.Find("EasyGoogleMobileAds"));
 		}
 
 
@@ -95,8 +94,7 @@ public class DB : MonoBehaviour {
 
 	public static int miJugadorActual()
 	{
-		int num = PlayerPrefs.GetInt("miJugadorLiga");
-		return num;
+		return PlayerPrefs.GetInt("miJugadorLiga");
 	}
 
 	public static void setPartidosRestantes(int num)
@@ -109,8 +107,7 @@ public class DB : MonoBehaviour {
 	}
 	public static int getPartidosRestantes()
 	{
-		int num = PlayerPrefs.GetInt("partidosLigaRestantes");
-		return num;
+		return PlayerPrefs.GetInt("partidosLigaRestantes");
 	}
 
 	public static void setPuntosLiga(int num)
@@ -124,8 +121,7 @@ public class DB : MonoBehaviour {
 	}
 	public static int getPuntosLiga()
 	{
-		int num = PlayerPrefs.GetInt("puntosLiga");
-		return num;
+		return PlayerPrefs.GetInt("puntosLiga");
 	}
 
 	public static void setDivisionActual(int num)
@@ -135,8 +131,7 @@ public class DB : MonoBehaviour {
 	}
 	public static int getDivisionActual()
 	{
-		int num = PlayerPrefs.GetInt("divisionActual");
-		return num;
+		return PlayerPrefs.GetInt("divisionActual");
 	}
 
 	public static void setCoins(int num)
@@ -146,8 +141,7 @@ public class DB : MonoBehaviour {
 
 	public static int getCoins()
 	{
-		int num = PlayerPrefs.GetInt ("coins");
-		return num;
+		return PlayerPrefs.GetInt ("coins");
 	}
 
 	public static void setPartidosExtraJugados(int num)
@@ -160,8 +154,7 @@ public class DB : MonoBehaviour {
 	}
 	public static int getPartidosExtraJugados()
 	{
-		int num = PlayerPrefs.GetInt("partidosExtraJugados");
-		return num;
+		return PlayerPrefs.GetInt("partidosExtraJugados");
 
 	}
 
@@ -171,8 +164,7 @@ public class DB : MonoBehaviour {
 	}
 	public static int getLigasGanadas()
 	{
-		int num = PlayerPrefs.GetInt("ligasGanadas");
-		return num;
+		return PlayerPrefs.GetInt("ligasGanadas");
 	}
 
 	public static void setFechaSiguientePartido()
@@ -185,8 +177,7 @@ public class DB : MonoBehaviour {
 	}
 	public static string getFechaSiguientePartido()
 	{
-		string fechaSiguientePartido = PlayerPrefs.GetString("fechaProximoPartido");
-		return fechaSiguientePartido;
+		return PlayerPrefs.GetString("fechaProximoPartido");
 	}
 
 	public static void setFechaSiguienteBonus()
@@ -195,8 +186,7 @@ public class DB : MonoBehaviour {
 	}
 	public static string getFechaSiguienteBonus()
 	{
-		string fechaSiguienteBonus = PlayerPrefs.GetString ("fechaSiguienteBonus");
-		return fechaSiguienteBonus;
+		return PlayerPrefs.GetString ("fechaSiguienteBonus");
 	}
 
 }
