@@ -253,8 +253,8 @@ public class FormationManager : MonoBehaviour
                 }
                 if (_UnitIndex == 4)
                 {
-                    // This value equals 2.62 minus 3.55 as computed in float, the same spacing as
-                    // between units 3 and 4 in case 1.
+                    // This value sits about 3.55 below unit 3, the same spacing as between units 3
+                    // and 4 in case 1.
                     poss = new Vector3(0.74f - ajustarEnX, -0.92999995f + yFixer, fixedZ);
                 }
 
